@@ -18,7 +18,6 @@ using Raltanex.DeepSound.Common;
 using System.Xml.Linq;
 using Raltanex.Utils.Security;
 using Raltanex.WinFormsUtils.Deployment;
-using Raltanex.MediaLib.Objects;
 using Raltanex.DeepSound.Common.Types;
 using DeepSound.Logic;
 
@@ -54,7 +53,7 @@ namespace DeepSound
             try
             {
                 // An empty setting is thrown only to reach the fallback below, which uses the
-                // first two characters of the executable path, for example "C:".
+                // root of the executable path, for example "C:" or "/".
                 if (string.IsNullOrEmpty(Settings.Default.Drive))
                     throw new Exception();
                 root = Settings.Default.Drive;
@@ -62,7 +61,7 @@ namespace DeepSound
                 // added, so the fallback root is used.
                 treeMain.LoadFolder(root, null, true);
             }
-            catch (Exception) { root = Application.ExecutablePath.Substring(0, 2); }
+            catch (Exception) { root = Path.GetPathRoot(Application.ExecutablePath).TrimEnd('\\'); }
             treeMain.Nodes.Add(root);
             treeMain.Nodes[0].Expand();
             cbDrives.SelectedItem = root;
@@ -97,7 +96,7 @@ namespace DeepSound
             object selected = cbDrives.SelectedItem;
             cbDrives.Items.Clear();
             foreach (DriveInfo d in DriveInfo.GetDrives())
-                cbDrives.Items.Add(d.Name.Remove(2)); //DialogEx dll bug not support backslash
+                cbDrives.Items.Add(d.Name.TrimEnd('\\')); //DialogEx dll bug not support backslash
             cbDrives.Items.Add(@"\\"); //Network
             if (setLastSelected)
             {
@@ -111,7 +110,7 @@ namespace DeepSound
                 }
                 catch (Exception)
                 {
-                    cbDrives.SelectedItem = Application.ExecutablePath.Substring(0, 2);
+                    cbDrives.SelectedItem = Path.GetPathRoot(Application.ExecutablePath).TrimEnd('\\');
                 }
             }
         }
@@ -271,7 +270,7 @@ namespace DeepSound
             try { treeMain.LoadFolder(folder, treeMain.Nodes[0].Nodes, true); }
             catch (Exception r)
             {
-                folder = Application.ExecutablePath.Substring(0, 2);
+                folder = Path.GetPathRoot(Application.ExecutablePath).TrimEnd('\\');
                 MessageBoxUtils.WarningOk(r.Message);
                 // Changing SelectedItem to a different entry raises SelectedIndexChanged, which
                 // calls LoadFolder again for the executable's drive.
@@ -681,7 +680,7 @@ namespace DeepSound
 
             // Selecting the dropped file's drive can raise SelectedIndexChanged and load that
             // drive before the folder itself is loaded.
-            cbDrives.SelectedItem = folder.FullName.Substring(0, 2);
+            cbDrives.SelectedItem = Path.GetPathRoot(folder.FullName).TrimEnd('\\');
             LoadFolder(folder.FullName);
             treeMain.SetSelectedNode(path);                                
         }
