@@ -289,7 +289,7 @@ namespace Raltanex.DeepSound.ConverterModule
 
 		private void tsLabelOutputPath_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(tsLabelOutputPath.Text);
+			Desktop.Open(tsLabelOutputPath.Text);
 		}
 
 		private void tsLabelChangeSettings_Click(object sender, EventArgs e)

@@ -64,7 +64,7 @@ namespace DeepSound
             catch (Exception) { root = Path.GetPathRoot(Application.ExecutablePath).TrimEnd('\\'); }
             treeMain.Nodes.Add(root);
             treeMain.Nodes[0].Expand();
-            cbDrives.SelectedItem = root;
+            cbDrives.Text = root;
             treeMain.LoadFolder(root, treeMain.Nodes[0].Nodes, false);
             progressForm = new ProgressF(coder);
         }
@@ -91,9 +91,9 @@ namespace DeepSound
 
         private void UpdateDrives(bool setLastSelected)
         {
-            // The selection is captured before Items.Clear() because clearing the list also clears
+            // The root shown is captured before Items.Clear() because clearing the list also clears
             // the selection.
-            object selected = cbDrives.SelectedItem;
+            object selected = cbDrives.Text;
             cbDrives.Items.Clear();
             foreach (DriveInfo d in DriveInfo.GetDrives())
                 cbDrives.Items.Add(d.Name.TrimEnd('\\')); //DialogEx dll bug not support backslash
@@ -106,7 +106,7 @@ namespace DeepSound
                     // throws, the drive is gone and the executable's drive (for example "C:") is
                     // selected instead.
                     treeMain.LoadFolder(selected.ToString(), null, true);
-                    cbDrives.SelectedItem = selected;
+                    cbDrives.Text = selected.ToString();
                 }
                 catch (Exception)
                 {
@@ -260,7 +260,9 @@ namespace DeepSound
 
         private void cbDrives_SelectedIndexChanged(object sender, EventArgs e)
         {
-            LoadFolder(cbDrives.Text);
+            // Selecting the root that the tree already shows keeps the tree as it is.
+            if (treeMain.Nodes.Count == 0 || treeMain.Nodes[0].Text != cbDrives.Text)
+                LoadFolder(cbDrives.Text);
         }
 
         private void LoadFolder(string folder)
@@ -605,11 +607,11 @@ namespace DeepSound
             // The current UI language is tried first, for example
             // Documentation\de\Documentation.html. Otherwise the neutral Documentation.html is
             // used.
-            string docPath = string.Format(@"{0}\Documentation\{1}\Documentation.html",
-                            Application.StartupPath, System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName);
+            string docPath = Path.Combine(Application.StartupPath, "Documentation",
+                            System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName, "Documentation.html");
             if (!File.Exists(docPath))
-                docPath = string.Format(@"{0}\Documentation\Documentation.html", Application.StartupPath);
-            Process.Start(docPath);
+                docPath = Path.Combine(Application.StartupPath, "Documentation", "Documentation.html");
+            Desktop.Open(docPath);
         }
 
         private void tsBtnRefreshTree_Click(object sender, EventArgs e) 
@@ -630,9 +632,9 @@ namespace DeepSound
                 treeMain.Nodes.Add(cbDrives.Text);
                 treeMain.LoadFolder(cbDrives.Text, treeMain.Nodes[0].Nodes, false);
                 treeMain.Nodes[0].Expand();
+                treeMain.SelectedNode = treeMain.Nodes[0];
                 treeMain.LoadState(restoreSelectedNode);
                 tsLabelOutputPath.Text = Settings.Default.OutputPath;
-                treeMain.SelectedNode = treeMain.Nodes[0];
             }
             finally
             {
@@ -642,17 +644,17 @@ namespace DeepSound
 
         private void tsReportBug_Click(object sender, EventArgs e)
         {
-            Process.Start("mailto:support@mail.example?subject=Bug:Deepsound 1.4");
+            Desktop.Open("mailto:support@mail.example?subject=Bug:Deepsound 1.4");
         }
 
         private void tsDonate_Click(object sender, EventArgs e)
         {
-            Process.Start("http://donate.example/Donate.aspx");
+            Desktop.Open("http://donate.example/Donate.aspx");
         }
 
         private void tsLabelOutputPath_Click(object sender, EventArgs e)
         {
-            Process.Start(tsLabelOutputPath.Text);
+            Desktop.Open(tsLabelOutputPath.Text);
         }
 
         private void treeMain_DragOver(object sender, DragEventArgs e)

@@ -39,7 +39,9 @@ namespace Raltanex.WinFormsUtils.Deployment
         {
             if (MessageBox.Show(string.Format("Version {0} is available. Download it now?", info.Version), Application.ProductName,
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                Process.Start(info.DownloadUrl);
+                Process.Start(Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new ProcessStartInfo("xdg-open", "\"" + info.DownloadUrl + "\"") { UseShellExecute = false }
+                    : new ProcessStartInfo(info.DownloadUrl));
             return info;
         }
 
