@@ -111,6 +111,19 @@ namespace DeepSound.Tests
         }
 
         /// <summary>
+        /// Hides files in a WAV carrier with the program's coder, as its Encode does.
+        /// </summary>
+        public static string Hide(string carrier, string output, Logic.WawCoder.EncodeModes mode, string password, params string[] files)
+        {
+            Logic.WawCoder.Coder coder = new Logic.WawCoder.Coder { Encrypt = password != null, Key = password };
+            coder.BaseFile = new Logic.WawCoder.Coder.BaseFileInfoItem(carrier, mode, 44100);
+            foreach (string file in files)
+                coder.SecretFilesInfoItems.Add(new Logic.WawCoder.Coder.SecretFileInfoItem(file, true));
+            coder.EncodeToWav(output, percent => { });
+            return output;
+        }
+
+        /// <summary>
         /// Converts a WAV with the audio tools: ffmpeg for flac, mp3, wma; jmac for ape.
         /// </summary>
         public static string Convert(string wav, string output)
