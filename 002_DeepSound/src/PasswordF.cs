@@ -52,8 +52,10 @@ namespace DeepSound
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            if (Visible)
-                txtPassword.Text = string.Empty;
+            if (!Visible)
+                return;
+            txtPassword.Text = string.Empty;
+            ActiveControl = txtPassword;
         }
     }
 }

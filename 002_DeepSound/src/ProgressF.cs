@@ -37,7 +37,7 @@ namespace DeepSound
             ControlBox = false;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             ResumeLayout(false);
         }
 
