@@ -553,7 +553,9 @@ namespace DeepSound
                     resources.ApplyResources(this.lblProgBarHead, "lblProgBarHead");
                     lblProgBarHead.Text = String.Format(Resources.T005, coder.BaseFile.RemainsInnerFilesSize);
                     proBarMain.Value = (int)coder.BaseFile.InnerFilesSize / ProBarScale;
-                    bindDS.RemoveAt(e.RowIndex);
+                    // The row goes once the click is handled: Mono's grid reads the clicked cell
+                    // again after this event.
+                    BeginInvoke(new Action<int>(bindDS.RemoveAt), e.RowIndex);
                 }
             }
         }

@@ -58,6 +58,7 @@ namespace DeepSound.Tests
             Assert.AreEqual(22050 - 32 - 4000 - 2 * 19, gui.coder.BaseFile.RemainsInnerFilesSize);
 
             Ui.Call(gui, "dataGVMain_CellMouseClick", null, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            Application.DoEvents();
 
             CollectionAssert.AreEqual(new[] { "b.txt" }, Listed.Select(item => item.FileName));
             Assert.AreEqual(22050 - 32 - 3000 - 19, gui.coder.BaseFile.RemainsInnerFilesSize);
