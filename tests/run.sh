@@ -11,7 +11,7 @@ trap 'kill $xvfb 2>/dev/null; rm -rf "$tmp"' EXIT
 for _ in $(seq 100); do [ -s "$tmp/display" ] && break; sleep 0.1; done
 export DISPLAY=":$(cat "$tmp/display")" XDG_DATA_HOME="$tmp/data" MONO_IOMAP=all
 set +e
-mono "$packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" tests/DeepSound.Tests/bin/Debug/DeepSound.Tests.dll --noresult | tee "$tmp/out"
+mono "$packages/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" tests/DeepSound.Tests/bin/Debug/DeepSound.Tests.dll --noresult --inprocess | tee "$tmp/out"
 status=${PIPESTATUS[0]}
 counts=$(grep -m1 "Test Count:" "$tmp/out" || true)
 passed=$(echo "$counts" | sed -n 's/.*Passed: \([0-9]*\).*/\1/p')
