@@ -15,15 +15,16 @@ namespace DeepSound
     /// </summary>
     public class ProgressF : Form
     {
-        readonly Coder coder;
         ProgressBar progressBar;
         Func<Action<int>, string> work;
         string result;
         Exception error;
 
+        /// <summary>
+        /// Each Execute method takes the coder it runs.
+        /// </summary>
         public ProgressF(Coder coder)
         {
-            this.coder = coder;
             InitializeComponent();
         }
 
