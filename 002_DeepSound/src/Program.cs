@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using DeepSound.Properties;
+using Raltanex.Utils.Exceptions;
+using Raltanex.WinFormsUtils;
 
 namespace DeepSound
 {
@@ -12,11 +15,21 @@ namespace DeepSound
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error in a window event is shown and the program goes on.
+            Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
             // At the first start the output folder is the user's documents\DeepSound.
             if (string.IsNullOrEmpty(Settings.Default.OutputPath))
                 Settings.Default.OutputPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "DeepSound");
             Directory.CreateDirectory(Settings.Default.OutputPath);
             Application.Run(new GuiF());
+        }
+
+        static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            if (e.Exception is NoticeException)
+                MessageBoxUtils.WarningOk(e.Exception.Message);
+            else
+                MessageBoxUtils.ErrorOk(e.Exception.Message);
         }
     }
 }
