@@ -29,6 +29,8 @@ namespace DeepSound.Tests
             ToolStripMenuItem converter = Get<MenuStrip>("menuStrip").Items.OfType<ToolStripMenuItem>().Single(item => item.ShortcutKeys == Keys.F6);
             Assert.AreEqual("Converter", converter.Text);
             Assert.IsTrue(Get<ToolStripDropDownButton>("tsDonate").Visible);
+            foreach (string action in new[] { "tsMenuAddFiles", "tsMenuEncode", "tsMenuDecode" })
+                Assert.IsFalse(Get<ToolStripMenuItem>(action).Enabled, action);
         }
 
         [Test]
