@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using DeepSound.Logic;
 using DeepSound.Logic.WawCoder;
 using DeepSound.Properties;
+using Raltanex.WinFormsUtils;
 
 namespace DeepSound
 {
@@ -122,6 +123,13 @@ namespace DeepSound
 
         void btnOK_Click(object sender, EventArgs e)
         {
+            // Files encrypted with an empty password could never be extracted. The reduced dialog
+            // for modules hides the encryption, so there it is left as it is.
+            if (gbEncrypting.Visible && chbEncrypt.Checked && txtPassword.Text.Length == 0)
+            {
+                MessageBoxUtils.WarningOk(Resources.T046);
+                return;
+            }
             Coder.EncodeQualityMode = (EncodeModes)gbModyKvality.Controls.Cast<RadioButton>().First(mode => mode.Checked).Tag;
             Coder.Encrypt = chbEncrypt.Checked;
             Coder.Key = txtPassword.Text;

@@ -122,14 +122,23 @@ namespace DeepSound.Tests
             string folder = Directory.CreateDirectory(Path.Combine(dir, "other")).FullName;
             Start();
 
-            Ui.Run(() => Ui.Call(gui, "nastaveniaToolStripMenuItem_Click", null, null), form =>
+            Form settings = null;
+            var messages = Ui.Run(() => Ui.Call(gui, "nastaveniaToolStripMenuItem_Click", null, null), form =>
             {
+                settings = form;
                 Ui.Get<TextBox>(form, "txtOutputPath").Text = folder;
                 ((SettingsForm)form).gbModyKvality.Controls.Cast<RadioButton>().Last().Checked = true;
                 Ui.Get<CheckBox>(form, "chbEncrypt").Checked = true;
-                ((Button)form.AcceptButton).PerformClick();
+                form.BeginInvoke(new MethodInvoker(((Button)form.AcceptButton).PerformClick));
+            }, warning =>
+            {
+                warning.DialogResult = DialogResult.OK;
+                Assert.IsTrue(settings.Visible);
+                Ui.Get<TextBox>(settings, "txtPassword").Text = "secret";
+                settings.BeginInvoke(new MethodInvoker(((Button)settings.AcceptButton).PerformClick));
             });
 
+            CollectionAssert.AreEqual(new[] { Resources.T046 }, messages);
             Assert.AreEqual(folder, Get<ToolStripStatusLabel>("tsLabelOutputPath").Text);
             Assert.AreEqual("Low", Get<ToolStripStatusLabel>("tsLabelQuality").Text);
             Assert.AreEqual(Resources.T024, Get<ToolStripStatusLabel>("tsLabelEncrypting").Text);

@@ -214,6 +214,12 @@ namespace DeepSound.Properties {
             }
         }
         
+        internal static string T046 {
+            get {
+                return ResourceManager.GetString("T046", resourceCulture);
+            }
+        }
+        
         internal static string RaltanexTicket {
             get {
                 return ResourceManager.GetString("RaltanexTicket", resourceCulture);
