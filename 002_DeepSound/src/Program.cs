@@ -26,10 +26,18 @@ namespace DeepSound
 
         static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
         {
-            if (e.Exception is NoticeException)
-                MessageBoxUtils.WarningOk(e.Exception.Message);
+            ShowError(e.Exception);
+        }
+
+        /// <summary>
+        /// Shows what failed: a NoticeException as a warning, any other as an error.
+        /// </summary>
+        internal static void ShowError(Exception error)
+        {
+            if (error is NoticeException)
+                MessageBoxUtils.WarningOk(error.Message);
             else
-                MessageBoxUtils.ErrorOk(e.Exception.Message);
+                MessageBoxUtils.ErrorOk(error.Message);
         }
     }
 }

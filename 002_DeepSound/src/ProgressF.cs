@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DeepSound.Logic;
 using DeepSound.Logic.WawCoder;
 using DeepSound.Properties;
-using Raltanex.Utils.Exceptions;
 using Raltanex.WinFormsUtils;
 
 namespace DeepSound
@@ -83,10 +82,8 @@ namespace DeepSound
             progressBar.Value = 0;
             Text = mode == Modes.Encoding ? Resources.T035 : Resources.T036;
             ShowDialog();
-            if (error is NoticeException)
-                MessageBoxUtils.WarningOk(error.Message);
-            else if (error != null)
-                MessageBoxUtils.ErrorOk(error.Message);
+            if (error != null)
+                Program.ShowError(error);
             else
                 MessageBoxUtils.InfoOk(result);
         }
