@@ -200,8 +200,9 @@ namespace Raltanex.DeepSound.ConverterModule
 								// example, a 10,485,760-byte stream with a 4,096-byte buffer gives
 								// 2,560 blocks / 20 = 128, so the label updates every 128 blocks.
 								// Math.Max keeps the divisor at least 1 for streams shorter than
-								// 20 buffers.
-								int checkFile = Math.Max(1, (int)readStream.Length / data.Length / 20);
+								// 20 buffers. The truncated divisor gives a short stream more than
+								// 20 steps, so the label stops at 100%.
+								int checkFile = Math.Max(1, (int)(readStream.Length / data.Length / 20));
 
 								lvi.Font = new System.Drawing.Font(lvi.SubItems[4].Font, System.Drawing.FontStyle.Bold);
 								lvi.ForeColor = System.Drawing.Color.Green;
@@ -214,7 +215,7 @@ namespace Raltanex.DeepSound.ConverterModule
 
 									if (count % checkFile == 0)
 									{
-										steps += 5;
+										steps = Math.Min(steps + 5, 100);
 										lvi.SubItems[4].Text = string.Format("{0}%", steps);
 										// Pumping messages here is the only point where a second
 										// Convert click is handled. That click clears converting,
@@ -224,14 +225,17 @@ namespace Raltanex.DeepSound.ConverterModule
 									if (!converting)
 									{
 										lvi.SubItems[4].Text = Resources.T012;
-										lvi.Font = new System.Drawing.Font(lvi.SubItems[4].Font, System.Drawing.FontStyle.Regular);
+										// The bold font is disposed once the item has the list's own font again.
+										using (lvi.Font)
+											lvi.Font = listViewFiles.Font;
 										lvi.ForeColor = System.Drawing.Color.Black;
 
 										throw new NoticeException(Resources.T007);
 									}
 								}
 
-								lvi.Font = new System.Drawing.Font(lvi.SubItems[4].Font, System.Drawing.FontStyle.Regular);
+								using (lvi.Font)
+									lvi.Font = listViewFiles.Font;
 								lvi.ForeColor = System.Drawing.Color.Black;
 							}
 						}
