@@ -13,7 +13,7 @@ namespace Raltanex.DeepSound.ConverterModule
     public class ConverterDeepSoundModule : DeepSoundModule
     {
         /// <summary>
-        /// Holds the dialog from the most recent LoadModule call and is replaced on each call.
+        /// Holds the dialog from the most recent LoadModule call, disposed once it closes, and is replaced on each call.
         /// </summary>
         ConverterForm form;
 
@@ -72,6 +72,7 @@ namespace Raltanex.DeepSound.ConverterModule
             // Shown modally with the main window as owner, so this call does not return until the
             // dialog closes.
             form.ShowDialog(input.MainForm.WinForm);
+            form.Dispose();
         }
     }
 }

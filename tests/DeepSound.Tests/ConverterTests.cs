@@ -35,11 +35,12 @@ namespace DeepSound.Tests
             Start();
             ToolStripMenuItem item = Get<MenuStrip>("menuStrip").Items.OfType<ToolStripMenuItem>().Single(i => i.ShortcutKeys == Keys.F6);
             string[] formats = null;
-            Form owner = null;
+            Form owner = null, shown = null;
 
             Ui.Run(() => Ui.Call(gui, "tsBtn_Click", item, EventArgs.Empty), form =>
             {
                 owner = form.Owner;
+                shown = form;
                 ToolStripComboBox combo = Ui.Get<ToolStripComboBox>(form, "tsComboBoxOutputFiles");
                 formats = combo.Items.Cast<AudioType>().Select(type => type.Extension).ToArray();
                 combo.SelectedIndex = 3;
@@ -53,6 +54,7 @@ namespace DeepSound.Tests
             });
 
             Assert.AreSame(gui, owner);
+            Assert.IsTrue(shown.IsDisposed);
             CollectionAssert.AreEqual(new[] { ".ape", ".flac", ".wav", ".mp3" }, formats);
             Assert.AreEqual(3, restored);
         }
@@ -98,6 +100,7 @@ namespace DeepSound.Tests
             Assert.That(messages[1], Does.StartWith(Text("T013").Split('{')[0]));
             CollectionAssert.AreEquivalent(new[] { "in.flac", "in (1).flac", "in (2).flac", "in (3).flac", "in (4).flac" }, Directory.GetFiles(output).Select(Path.GetFileName));
             CollectionAssert.AreEqual(Ui.Pcm(wav), Ui.Pcm(Path.Combine(output, "in.flac")));
+            CollectionAssert.AreEqual(Enumerable.Repeat("100%", 5), Ui.Get<ListView>(form, "listViewFiles").Items.Cast<ListViewItem>().Select(item => item.SubItems[4].Text));
             foreach (string converted in Directory.GetFiles(output))
                 Assert.AreEqual(176400, Ui.Pcm(converted).Length, 176400 / 20, converted);
             form.Close();
