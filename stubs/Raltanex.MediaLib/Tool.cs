@@ -176,7 +176,7 @@ namespace Raltanex.MediaLib.APE
         /// <summary>
         /// length: the bytes of PCM that will be written (jmac finds it in the WAV itself).
         /// </summary>
-        public APEWriter(WaveFormat format, string file, int length) : base(file, format) { }
+        public APEWriter(WaveFormat format, string file, long length) : base(file, format) { }
 
         protected override void Encode(string wav, string output)
         {

@@ -78,7 +78,7 @@ namespace Raltanex.DeepSound.ConverterModule.Logic
             else if (type_out == AudioType.MP3)
                 return new Mp3Writer(outputAudioFile, reader.Format, 160);
             else if (type_out == AudioType.APE)
-                return new APEWriter (reader.Format, outputAudioFile, (int)reader.Length);
+                return new APEWriter (reader.Format, outputAudioFile, reader.Length);
             else
                 return null;
         }

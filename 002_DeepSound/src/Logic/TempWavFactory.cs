@@ -129,7 +129,7 @@ namespace DeepSound.Logic
                 throw new NotSupportedException(type.Decription);
             using (WaveReader reader = new WaveReader(tempWavFileName))
             using (Stream writer = type == AudioType.FLAC ? new FlacFileWriter(file, reader.Format)
-                : type == AudioType.APE ? new APEWriter(reader.Format, file, (int)reader.Length)
+                : type == AudioType.APE ? new APEWriter(reader.Format, file, reader.Length)
                 : (Stream)new WaveWriter(file, reader.Format))
                 reader.CopyTo(writer, reader.Format.BlockAlign * 1024);
         }
