@@ -366,12 +366,12 @@ namespace DeepSound
                         finally
                         {
                             progressWithCancelForm.Close();
+                            cddDrive.Close();
                             this.Enabled = true;
                         }
 
                         coder.AnalyzeStream(cdAudioStream);
                         
-                        cddDrive.Close();
                         if (progressWithCancelForm.Cancel)
                             return;
                         bindDS.ResetBindings(false);
