@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DeepSound.Logic.WawCoder;
+using DeepSound.Logic.WavCoder;
 using System.IO;
 using Ripper;
 using System.Diagnostics;
@@ -80,7 +80,7 @@ namespace DeepSound
         #region Public fields
         public Coder coder;
         CDDrive cddDrive;
-        DeepSound.Logic.WawCoder.CDAudioStream cdAudioStream;
+        DeepSound.Logic.WavCoder.CDAudioStream cdAudioStream;
         ProgressF progressForm;
         ProgressWithCancelForm progressWithCancelForm;
         ComponentResourceManager resources;

@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DeepSound.Logic;
-using DeepSound.Logic.WawCoder;
+using DeepSound.Logic.WavCoder;
 using DeepSound.Properties;
 using Raltanex.WinFormsUtils;
 

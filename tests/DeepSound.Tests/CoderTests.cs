@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using DeepSound.Logic;
-using DeepSound.Logic.WawCoder;
+using DeepSound.Logic.WavCoder;
 using NUnit.Framework;
 using Raltanex.DeepSound.Common.Types;
 using Raltanex.Utils.Exceptions;

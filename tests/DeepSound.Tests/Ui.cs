@@ -113,12 +113,12 @@ namespace DeepSound.Tests
         /// <summary>
         /// Hides files in a WAV carrier with the program's coder, as its Encode does.
         /// </summary>
-        public static string Hide(string carrier, string output, Logic.WawCoder.EncodeModes mode, string password, params string[] files)
+        public static string Hide(string carrier, string output, Logic.WavCoder.EncodeModes mode, string password, params string[] files)
         {
-            Logic.WawCoder.Coder coder = new Logic.WawCoder.Coder { Encrypt = password != null, Key = password };
-            coder.BaseFile = new Logic.WawCoder.Coder.BaseFileInfoItem(carrier, mode, 44100);
+            Logic.WavCoder.Coder coder = new Logic.WavCoder.Coder { Encrypt = password != null, Key = password };
+            coder.BaseFile = new Logic.WavCoder.Coder.BaseFileInfoItem(carrier, mode, 44100);
             foreach (string file in files)
-                coder.SecretFilesInfoItems.Add(new Logic.WawCoder.Coder.SecretFileInfoItem(file, true));
+                coder.SecretFilesInfoItems.Add(new Logic.WavCoder.Coder.SecretFileInfoItem(file, true));
             coder.EncodeToWav(output, percent => { });
             return output;
         }
@@ -219,7 +219,7 @@ namespace DeepSound.Tests
             return gui.treeMain.SelectedNode;
         }
 
-        protected List<Logic.WawCoder.Coder.SecretFileInfoItem> Listed
+        protected List<Logic.WavCoder.Coder.SecretFileInfoItem> Listed
         {
             get { return gui.coder.SecretFilesInfoItems; }
         }

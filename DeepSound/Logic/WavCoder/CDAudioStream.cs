@@ -1,7 +1,7 @@
 using System.IO;
 using Ripper;
 
-namespace DeepSound.Logic.WawCoder
+namespace DeepSound.Logic.WavCoder
 {
     /// <summary>
     /// The PCM of an audio CD track (44.1 kHz, 16-bit, stereo), read through the drive with progress events.

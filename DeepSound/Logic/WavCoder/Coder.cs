@@ -8,7 +8,7 @@ using DeepSound.Properties;
 using Raltanex.MediaLib.Wave;
 using Raltanex.Utils.Exceptions;
 
-namespace DeepSound.Logic.WawCoder
+namespace DeepSound.Logic.WavCoder
 {
     /// <summary>
     /// Quality modes; each value is the number of low bits of every 16-bit sample that carry hidden data.
