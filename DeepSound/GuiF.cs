@@ -204,7 +204,7 @@ namespace DeepSound
 
         private void guiF_FormClosing(object sender, FormClosingEventArgs e)
         {
-            TempWavFactory.Instance.ClearTemWavFiles();
+            TempWavFactory.Instance.ClearTempWavFiles();
             try { cddDrive.Close(); }
             catch { }
             // cdAudioStream stays null until a CD track has been selected. The empty catch also
@@ -303,7 +303,7 @@ namespace DeepSound
                 cdAudioStream.Close();
                 GC.Collect();
             }
-            TempWavFactory.Instance.ClearTemWavFiles();
+            TempWavFactory.Instance.ClearTempWavFiles();
             lblGridHead.Text = Resources.T031;
             proBarMain.Value = proBarMain.Minimum;
             //Default state

@@ -310,7 +310,7 @@ namespace Raltanex.DeepSound.ConverterModule
 		{
 			// Matches only if the extensions in SupportedDecompressFormats are lowercase with a
 			// leading dot.
-			return compressFactory.SupportedDecompressFormats.Where(autioType => autioType.Extension == Path.GetExtension(file).ToLower()).Count() > 0;
+			return compressFactory.SupportedDecompressFormats.Where(audioType => audioType.Extension == Path.GetExtension(file).ToLower()).Count() > 0;
 		}
 
 		private void listViewFiles_DragDrop(object sender, DragEventArgs e)

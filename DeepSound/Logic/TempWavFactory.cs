@@ -49,10 +49,10 @@ namespace DeepSound.Logic
             }
         }
 
-        public void ClearTemWavFiles()
+        public void ClearTempWavFiles()
         {
             foreach (TempWavManager manager in managers.Values)
-                manager.ClearTemWav();
+                manager.ClearTempWav();
             managers.Clear();
         }
     }
@@ -74,7 +74,7 @@ namespace DeepSound.Logic
 
         public static GenericDuoCBO<string, string> Format(AudioType type)
         {
-            return new GenericDuoCBO<string, string>(type.Extension.TrimStart('.'), type.Decription);
+            return new GenericDuoCBO<string, string>(type.Extension.TrimStart('.'), type.Description);
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace DeepSound.Logic
         {
             if (type == AudioType.WAV)
                 return sourceFileName;
-            ClearTemWav();
+            ClearTempWav();
             string folder = Path.Combine(Path.GetTempPath(), "DeepSound", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             tempWav = Path.Combine(folder, Path.GetFileNameWithoutExtension(sourceFileName) + AudioType.WAV.Extension);
@@ -126,7 +126,7 @@ namespace DeepSound.Logic
         public void FromTempWav(string tempWavFileName)
         {
             if (!CanWrite)
-                throw new NotSupportedException(type.Decription);
+                throw new NotSupportedException(type.Description);
             using (WaveReader reader = new WaveReader(tempWavFileName))
             using (Stream writer = type == AudioType.FLAC ? new FlacFileWriter(file, reader.Format)
                 : type == AudioType.APE ? new APEWriter(reader.Format, file, reader.Length)
@@ -134,7 +134,7 @@ namespace DeepSound.Logic
                 reader.CopyTo(writer, reader.Format.BlockAlign * 1024);
         }
 
-        public void ClearTemWav()
+        public void ClearTempWav()
         {
             if (tempWav != null)
                 Directory.Delete(Path.GetDirectoryName(tempWav), true);

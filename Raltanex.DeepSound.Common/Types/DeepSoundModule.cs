@@ -70,11 +70,11 @@ namespace Raltanex.DeepSound.Common.Types
         /// </summary>
         static AudioType()
         {
-            WAV = new AudioType() { Code = 1, Extension = ".wav", Decription = "Waveform Audio File Format (.wav)" };
-            FLAC = new AudioType() { Code = 2, Extension = ".flac", Decription = "Free Lossless Audio Codec (.flac)" };
-            WMA = new AudioType() { Code = 3, Extension = ".wma", Decription = "Windows media audio lossless (.wma)" };
-            MP3 = new AudioType() { Code = 4, Extension = ".mp3", Decription = "MPEG audio layer-3 (.mp3)" };
-            APE = new AudioType() { Code = 5, Extension = ".ape", Decription = "Monkey's Audio (.ape)" };
+            WAV = new AudioType() { Code = 1, Extension = ".wav", Description = "Waveform Audio File Format (.wav)" };
+            FLAC = new AudioType() { Code = 2, Extension = ".flac", Description = "Free Lossless Audio Codec (.flac)" };
+            WMA = new AudioType() { Code = 3, Extension = ".wma", Description = "Windows media audio lossless (.wma)" };
+            MP3 = new AudioType() { Code = 4, Extension = ".mp3", Description = "MPEG audio layer-3 (.mp3)" };
+            APE = new AudioType() { Code = 5, Extension = ".ape", Description = "Monkey's Audio (.ape)" };
         }
 
 
@@ -110,7 +110,7 @@ namespace Raltanex.DeepSound.Common.Types
         /// assignment.
         /// </summary>
         public int Code { get; set; }
-        public string Decription { get; set; }
+        public string Description { get; set; }
         public string Extension { get; set; }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace Raltanex.DeepSound.Common.Types
 
         public override string ToString()
         {
-            return Decription;
+            return Description;
         }
 
     }

@@ -18,7 +18,7 @@ namespace Raltanex.DeepSound.Common.Types
         /// </summary>
         void FromTempWav(string tempWavFileName);
 
-        void ClearTemWav(); 
+        void ClearTempWav(); 
 
 
     }

@@ -25,7 +25,7 @@ namespace DeepSound.Tests
         [TearDown]
         public void TearDown()
         {
-            TempWavFactory.Instance.ClearTemWavFiles();
+            TempWavFactory.Instance.ClearTempWavFiles();
             Directory.Delete(dir, true);
         }
 
