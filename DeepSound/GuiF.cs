@@ -160,7 +160,7 @@ namespace DeepSound
                 // The update check runs at most once per 15 days. The timestamp is stored before
                 // the async check starts, so a failed check also waits 15 days. It reaches disk
                 // with Settings.Save() on closing.
-                if (Settings.Default.LastUpdateCheck.AddDays(15) < DateTime.Now)
+                if (Settings.Default.LastUpdateCheck.AddDays(Constants.UPDATE_INTERVAL) < DateTime.Now)
                 {
                     Settings.Default.LastUpdateCheck = DateTime.Now;
                     updater.CheckForNewVersionWithGUIAsync(this.GetType().Assembly.GetName().Version); //No sync
@@ -469,9 +469,9 @@ namespace DeepSound
                 if (!coder.BaseFile.AddInnerFileSize(
                     (int)new System.IO.FileInfo(fileName).Length))
                 {
-                    // The size shown is MaxInnerFilesSize minus 32 minus 19. For example, 10000
-                    // shows as 9949.
-                    MessageBoxUtils.InfoOkFormat(Resources.T003, coder.BaseFile.MaxInnerFilesSize - 32 - 19);
+                    // The size shown is MaxInnerFilesSize minus the header and one file entry. For
+                    // example, 10000 shows as 9949.
+                    MessageBoxUtils.InfoOkFormat(Resources.T003, coder.BaseFile.MaxInnerFilesSize - Coder.HeaderSize - Coder.EntrySize);
                     break;             
                 }
 
