@@ -33,7 +33,7 @@ namespace DeepSound
         {
             InitializeComponent();
             coder = new Coder();
-            resources = new System.ComponentModel.ComponentResourceManager(typeof(GuiF));
+            resources = new ComponentResourceManager(typeof(GuiF));
             // The quality mode is stored as an int and saved back the same way on closing.
             coder.EncodeQualityMode = (EncodeModes)Settings.Default.EncodeQuality;
             SetEncrypting(coder.Encrypt);
@@ -80,7 +80,7 @@ namespace DeepSound
         #region Public fields
         public Coder coder;
         CDDrive cddDrive;
-        DeepSound.Logic.WavCoder.CDAudioStream cdAudioStream;
+        CDAudioStream cdAudioStream;
         ProgressF progressForm;
         ProgressWithCancelForm progressWithCancelForm;
         ComponentResourceManager resources;
@@ -93,7 +93,7 @@ namespace DeepSound
         {
             // The root shown is captured before Items.Clear() because clearing the list also clears
             // the selection.
-            object selected = cbDrives.Text;
+            string selected = cbDrives.Text;
             cbDrives.Items.Clear();
             foreach (DriveInfo d in DriveInfo.GetDrives())
                 cbDrives.Items.Add(d.Name.TrimEnd('\\')); //DialogEx dll bug not support backslash
@@ -105,8 +105,8 @@ namespace DeepSound
                     // This call only checks whether the previous drive can still be read. If it
                     // throws, the drive is gone and the executable's drive (for example "C:") is
                     // selected instead.
-                    treeMain.LoadFolder(selected.ToString(), null, true);
-                    cbDrives.Text = selected.ToString();
+                    treeMain.LoadFolder(selected, null, true);
+                    cbDrives.Text = selected;
                 }
                 catch (Exception)
                 {
@@ -181,11 +181,11 @@ namespace DeepSound
                 // and ToolTipText is shown only as the tooltip.
                 toolStripItem.Text = module.ButtonText;
                 toolStripItem.Tag = module;
-                toolStripItem.Click += new System.EventHandler(this.tsBtn_Click);
-                toolStripItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
-                toolStripItem.ImageAlign = System.Drawing.ContentAlignment.MiddleCenter;
-                toolStripItem.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-                toolStripItem.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+                toolStripItem.Click += new EventHandler(this.tsBtn_Click);
+                toolStripItem.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
+                toolStripItem.ImageAlign = ContentAlignment.MiddleCenter;
+                toolStripItem.ImageScaling = ToolStripItemImageScaling.None;
+                toolStripItem.TextImageRelation = TextImageRelation.ImageAboveText;
                 toolStripItem.ShortcutKeys = module.ShortCutKey;
                 menuStrip.Items.Add(toolStripItem);
             }
@@ -222,7 +222,7 @@ namespace DeepSound
                     Settings.Default.MainFormLocation = Location;
                 }
                 // A minimized state is never stored, so the next start is not minimized.
-                if (WindowState != System.Windows.Forms.FormWindowState.Minimized)
+                if (WindowState != FormWindowState.Minimized)
                     Settings.Default.MainFormWindowState = (int)WindowState;
                 if (!string.IsNullOrEmpty(cbDrives.Text))
                     Settings.Default.Drive = cbDrives.Text;
@@ -313,7 +313,7 @@ namespace DeepSound
             // The key is cleared so a password entered for the previous file is not reused for
             // this one.
             coder.Key = string.Empty;
-            switch (System.IO.Path.GetExtension(e.Node.Text).ToLower())
+            switch (Path.GetExtension(e.Node.Text).ToLower())
             {
                 case ".wav":
                     {
@@ -467,7 +467,7 @@ namespace DeepSound
                 // AddInnerFileSize reserves capacity and returns false when the file does not fit.
                 // The break keeps files already added but skips the rest.
                 if (!coder.BaseFile.AddInnerFileSize(
-                    (int)new System.IO.FileInfo(fileName).Length))
+                    new FileInfo(fileName).Length))
                 {
                     // The size shown is MaxInnerFilesSize minus the header and one file entry. For
                     // example, 10000 shows as 9949.
@@ -516,7 +516,7 @@ namespace DeepSound
         private void ctxMenuItemDekoduj_Click(object sender, EventArgs e)
         {
             coder.DecoderFolder = Settings.Default.OutputPath;           
-            switch (System.IO.Path.GetExtension(treeMain.SelectedNode.Text).ToLower())
+            switch (Path.GetExtension(treeMain.SelectedNode.Text).ToLower())
             {
                 case ".wav":
                 case ".flac":
@@ -548,8 +548,7 @@ namespace DeepSound
                 {
                     // Capacity is released before RemoveAt, while e.RowIndex still points at the
                     // same item in bindDS.List.
-                    int fileSize = (int)((Coder.SecretFileInfoItem)bindDS.List[e.RowIndex]).FileSize;
-                    coder.BaseFile.RemoveInnerFileSize(fileSize);
+                    coder.BaseFile.RemoveInnerFileSize(((Coder.SecretFileInfoItem)bindDS.List[e.RowIndex]).FileSize);
                     resources.ApplyResources(this.lblProgBarHead, "lblProgBarHead");
                     lblProgBarHead.Text = String.Format(Resources.T005, coder.BaseFile.RemainsInnerFilesSize);
                     proBarMain.Value = (int)coder.BaseFile.InnerFilesSize / ProBarScale;
