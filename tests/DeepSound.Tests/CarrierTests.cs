@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace DeepSound.Tests
 {
     /// <summary>
-    /// Jobs 3 to 6 and 8: select a carrier, add files, encode, decode, settings.
+    /// Selecting a carrier, adding files, encoding, decoding, settings.
     /// </summary>
     public class CarrierTests : ProgramTest
     {

@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace DeepSound.Tests
 {
     /// <summary>
-    /// Jobs 7, 9 and 10: audio CD tracks, the Help menu and the update check, the registration check.
+    /// Audio CD tracks, the Help menu and the update check, the registration check.
     /// </summary>
     public class CdAndHelpTests : ProgramTest
     {

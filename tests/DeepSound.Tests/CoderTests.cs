@@ -10,7 +10,7 @@ using Raltanex.Utils.Exceptions;
 namespace DeepSound.Tests
 {
     /// <summary>
-    /// The rules the carrier jobs rest on: capacity per mode, formats that keep the hidden files, carriers refused.
+    /// The coder's rules: capacity per mode, formats that keep the hidden files, carriers refused.
     /// </summary>
     public class CoderTests
     {

@@ -11,7 +11,7 @@ using Raltanex.DeepSound.ConverterModule.Logic;
 namespace DeepSound.Tests
 {
     /// <summary>
-    /// Jobs 13 to 16: the converter plug-in opened from the main window, its files, conversion and status bar.
+    /// The converter plug-in opened from the main window, its files, conversion and status bar.
     /// </summary>
     public class ConverterTests : ProgramTest
     {

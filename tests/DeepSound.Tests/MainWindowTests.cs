@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace DeepSound.Tests
 {
     /// <summary>
-    /// Jobs 1, 2, 11 and 12: start, browse, the output-folder link, close.
+    /// Start, browse, the output-folder link, close.
     /// </summary>
     public class MainWindowTests : ProgramTest
     {
